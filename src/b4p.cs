@@ -77,10 +77,11 @@ public b4p(string[] args) {
 		b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 		cPPC = "true";
 
-		// Code run from a local file has a CodeBase starting with "file:\"; the 6-character prefix
+		// Code run from a local file has a CodeBase folder starting with "file:" and the platform's
+		// directory separator ("file:\" on Windows, "file:/" under Mono); the 6-character prefix
 		// is removed to get a usable directory. cPPC is false only when it is a local file and not
 		// on WinCE.
-		if (b4pdir.StartsWith("file:\\")) {
+		if (b4pdir.StartsWith("file:" + Path.DirectorySeparatorChar)) {
 		                b4pdir = b4pdir.Remove(0,6);
 		                if (System.Environment.OSVersion.Platform != System.PlatformID.WinCE) cPPC = "false";
 		}
@@ -1631,9 +1632,7 @@ htControls["__main_files"] = __main_files;
 CEnhancedObject.htShemotAzamim[__main_files] = "__main_files";
 var__main_betsfile = __main_files.PathApplicationData+"\\"+var__main_betsfile;
 }
-// The existence check is made under b4pdir, but LoadCSV and SaveCSV are given var__main_betsfile
-// itself. On the device that is the bare name, a different path.
-if ((File.Exists(Path.Combine(b4pdir,var__main_betsfile))).ToString(cul).ToLower(cul).ToLower(cul).Equals("true")) {
+if ((File.Exists(var__main_betsfile)).ToString(cul).ToLower(cul).ToLower(cul).Equals("true")) {
 __main_bets.LoadCSV(var__main_betsfile, char.Parse(","), Convert.ToBoolean("true".ToLower(cul)), Convert.ToBoolean("false".ToLower(cul)));
 // Puts the first row's venue into the entry box and selects it all, so typing replaces it.
 __main_value.Text = System.Convert.ToString(__main_bets.GetCell(var__main_venuestr,  (int) (0), true), cul);
