@@ -68,6 +68,24 @@ public class TodayTests {
 	}
 
 	[Fact]
+	public void ReturnActsAsEnterAndTypesNothing() {
+		using (App app = new App()) {
+			TextBox value = app.Get<TextBox>("__main_value");
+			MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+			KeyPressEventArgs letter = new KeyPressEventArgs('x'), enter = new KeyPressEventArgs('\r');
+			Pick(app, 0, 0);
+			app.Do(() => {
+				value.Text = "Romford";
+				onKeyPress.Invoke(value, new object[] { letter });
+				onKeyPress.Invoke(value, new object[] { enter });
+			});
+			Assert.False(letter.Handled);
+			Assert.True(enter.Handled);
+			Assert.Equal("Romford||||", Row(app, 0));
+		}
+	}
+
+	[Fact]
 	public void BetsAreSavedAndLoadedAgain() {
 		string file;
 		using (App app = new App()) {
