@@ -323,7 +323,7 @@ public b4p(string[] args) {
 	private int[] var__main_av = null;
 	private int[] var__main_fv = null;
 	private int var__main_count = 0;
-	private int var__main_total = 0;
+	private double var__main_total = 0;
 	private int var__main_maxdutch = 0;
 	private int var__main_maxdogs = 0;
 	private string var__main_venuestr = "";
@@ -1690,10 +1690,9 @@ try{
 // The count and the total are only reset in app_start, so the average covers every price added
 // since the program started.
 var__main_count = System.Convert.ToInt32(var__main_count+1);
-// The running total is an int and the sum is cast back after adding, so each price is truncated.
-// Example: adding 5/2 and then 1/2 gives total 2 (5/2 truncated) then 2 (2.5 truncated to 2), so
-// the average shows 1, not 1.5.
-var__main_total = (int) (var__main_total+((System.Convert.ToDouble(__main_oddsfor.Value))/(System.Convert.ToDouble(__main_oddsagainst.Value))));
+// The running total keeps fractions. Example: adding 5/2 and then 1/2 gives total 3, so the average
+// shows 1.5.
+var__main_total = (var__main_total+((System.Convert.ToDouble(__main_oddsfor.Value))/(System.Convert.ToDouble(__main_oddsagainst.Value))));
 __main_average.Text = (System.Convert.ToDouble(var__main_total)/System.Convert.ToDouble(var__main_count)).ToString(cul);
 return "";
 } catch (System.Exception __main_err) {

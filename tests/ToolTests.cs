@@ -72,4 +72,21 @@ public class ToolTests {
 			Assert.True(app.Closed());
 		}
 	}
+
+	[Fact]
+	public void AvgSpAveragesThePricesWithTheirFractions() {
+		using (App app = new App()) {
+			app.OpenTab(5);
+			app.Do(() => {
+				app.Get<NumericUpDown>("__main_oddsfor").Value = 5;
+				app.Get<NumericUpDown>("__main_oddsagainst").Value = 2;
+			});
+			app.Click(app.Get<Button>("__main_addin"));
+			Assert.Equal("2.5", app.Text("__main_average"));
+			app.Do(() => app.Get<NumericUpDown>("__main_oddsfor").Value = 1);
+			app.Click(app.Get<Button>("__main_addin"));
+			Assert.Equal("1.5", app.Text("__main_average"));
+			Assert.True(app.Do(() => app.Get<TextBox>("__main_average").ReadOnly));
+		}
+	}
 }
