@@ -54,7 +54,7 @@ using System.Windows.Forms;
 			foreach (EventInfo ev in sender.GetType().GetEvents()) {
 				FieldInfo field = ev.DeclaringType.GetField(ev.Name, BindingFlags.Instance | BindingFlags.NonPublic);
 				Delegate handlers = field == null ? null : field.GetValue(sender) as Delegate;
-				if (handlers != null && Array.Exists(handlers.GetInvocationList(), d => d.Target == this && d.Method.Name == "MetapelEruim")) {
+				if (handlers != null && Array.IndexOf(handlers.GetInvocationList(), new EventHandler(MetapelEruim)) >= 0) {
 					Subs.Run(b4p, htShemotAzamim[sender] + "_" + ev.Name);
 					return;
 				}
