@@ -76,8 +76,8 @@ public class TodayTests {
 			Pick(app, 0, 0);
 			app.Do(() => {
 				value.Text = "Romford";
-				onKeyPress.Invoke(value, new object[] { letter });
 				onKeyPress.Invoke(value, new object[] { enter });
+				onKeyPress.Invoke(value, new object[] { letter });
 			});
 			Assert.False(letter.Handled);
 			Assert.True(enter.Handled);

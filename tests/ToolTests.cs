@@ -5,6 +5,7 @@ public class ToolTests {
 	[Fact]
 	public void RoundCountsOnlyTheRunnersThatRun() {
 		using (App app = new App()) {
+			app.Do(() => app.Get<TextBox>("__main_pcnt").Text = "");
 			app.OpenTab(1);
 			Assert.Equal("100.00", app.Text("__main_pcnt"));
 			app.Do(() => app.Get<NumericUpDown>("__main_for1").Value = 1);
