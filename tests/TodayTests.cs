@@ -60,8 +60,9 @@ public class TodayTests {
 
 			Pick(app, 2, 0);
 			Assert.Equal("1,234.50", app.Text("__main_value"));
-			System.Threading.Thread.Sleep(1000);
-			Assert.True(app.Do(() => app.Program.mainForm.ActiveControl == app.Get<Control>("__main_value")));
+			Func<bool> backInTheBox = () => app.Do(() => app.Program.mainForm.ActiveControl == app.Get<Control>("__main_value"));
+			for (int i = 0; i < 50 && !backInTheBox(); i++) System.Threading.Thread.Sleep(100);
+			Assert.True(backInTheBox());
 			Pick(app, 4, 0);
 			Assert.Equal(3, app.Do(() => app.Get<CEnhancedTable>("__main_bets").CurrentCell.ColumnNumber));
 		}
