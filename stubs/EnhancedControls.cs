@@ -294,6 +294,8 @@ using System.Windows.Forms;
 
 		public void SetCell(string colName, int row, string text) {
 			dataTable.DefaultView[row][colName] = text;
+			// Mono's grid does not redraw when a row's value changes.
+			Invalidate();
 		}
 
 		// The first line holds the column names. A field holding the separator or a quote is quoted.

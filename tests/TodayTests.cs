@@ -38,7 +38,14 @@ public class TodayTests {
 		using (App app = new App()) {
 			Assert.Equal(8, Rows(app));
 			Assert.Equal("", app.Text("__main_value"));
-			Enter(app, 0, 0, "Romford");
+			Pick(app, 0, 0);
+			bool redrawn = false;
+			app.Do(() => {
+				app.Get<TextBox>("__main_value").Text = "Romford";
+				app.Get<Control>("__main_bets").Invalidated += delegate { redrawn = true; };
+			});
+			app.Click(app.Get<Button>("__main_enter"));
+			Assert.True(redrawn, "the entry is drawn at once");
 			Enter(app, 1, 0, "19:30");
 			Enter(app, 2, 0, "10");
 			Assert.Equal("Romford|19:30|10.00||-10.00", Row(app, 0));
