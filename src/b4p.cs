@@ -2231,18 +2231,21 @@ var__main_String = (__main_racedistance.Text);
 __main_racedistance.SelectionStart = 0;
 __main_racedistance.SelectionLength = (int) (var__main_String.Length);
 __main_racedistance.Focus();
+return "";
 }
 if ((Other.IsNumber(__main_otherdistance.Text)).ToLower(cul).Equals("true").ToString(cul).ToLower(cul).ToLower(cul).Equals("false")) {
 var__main_String0 = (__main_otherdistance.Text);
 __main_otherdistance.SelectionStart = 0;
 __main_otherdistance.SelectionLength = (int) (var__main_String0.Length);
 __main_otherdistance.Focus();
+return "";
 }
 if ((Other.IsNumber(__main_othertime.Text)).ToLower(cul).Equals("true").ToString(cul).ToLower(cul).ToLower(cul).Equals("false")) {
 var__main_String1 = (__main_othertime.Text);
 __main_othertime.SelectionStart = 0;
 __main_othertime.SelectionLength = (int) (var__main_String1.Length);
 __main_othertime.Focus();
+return "";
 }
 __main_format = System.Convert.ToString("N2".ToLower(cul), cul);
 // Adjusted time = other time + (race distance - other distance) * 0.06, so each extra distance

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,7 +52,7 @@ public class ToolTests {
 	}
 
 	[Fact]
-	public void TimesAdjustsAndAnErrorAsksWhetherToGoOn() {
+	public void TimesAdjustsAndSelectsAValueThatIsNotANumber() {
 		using (App app = new App()) {
 			app.OpenTab(2);
 			app.Do(() => {
@@ -62,15 +63,13 @@ public class ToolTests {
 			app.Click(app.Get<Button>("__main_calctime"));
 			Assert.Equal("30.70", app.Text("__main_adjtime"));
 
-			app.Do(() => app.Get<TextBox>("__main_racedistance").Text = "");
-			string box = app.Answer(app.Get<Button>("__main_calctime").PerformClick, "Yes");
-			Assert.Contains("An error occurred on sub _main_calctime_click", box);
-			Assert.Contains("Continue?", box);
-			Assert.True(app.Do(() => app.Program.mainForm.ActiveControl == app.Get<Control>("__main_racedistance")));
-			Assert.False(app.Closed(500));
-
-			app.Answer(app.Get<Button>("__main_calctime").PerformClick, "No");
-			Assert.True(app.Closed());
+			// The value is selected to be typed again and no error box opens; one that opens is answered.
+			app.Do(() => app.Get<TextBox>("__main_otherdistance").Text = "4B0");
+			IAsyncResult done = app.Program.mainForm.BeginInvoke(new MethodInvoker(app.Get<Button>("__main_calctime").PerformClick));
+			Assert.Equal("", done.AsyncWaitHandle.WaitOne(3000) ? "" : app.Answer(() => { }, "Yes"));
+			Assert.True(app.Do(() => app.Program.mainForm.ActiveControl == app.Get<Control>("__main_otherdistance")));
+			Assert.Equal(3, app.Do(() => app.Get<TextBox>("__main_otherdistance").SelectionLength));
+			Assert.Equal("30.70", app.Text("__main_adjtime"));
 		}
 	}
 
