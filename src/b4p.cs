@@ -1572,13 +1572,13 @@ __main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","T
 var__main_ortab = 1;
 __main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","OverRound"),  (int) (var__main_ortab), (int) (0*fixX), (int) (0*fixY));
 var__main_timestab = 2;
-__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","Times"),  (int) (2), (int) (0*fixX), (int) (0*fixY));
+__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","Times"),  (int) (var__main_timestab), (int) (0*fixX), (int) (0*fixY));
 var__main_dutchtab = 3;
 __main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","Dutch"),  (int) (var__main_dutchtab), (int) (0*fixX), (int) (0*fixY));
 var__main_ewtab = 4;
-__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","EachWay"),  (int) (4), (int) (0*fixX), (int) (0*fixY));
+__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","EachWay"),  (int) (var__main_ewtab), (int) (0*fixX), (int) (0*fixY));
 var__main_asptab = 5;
-__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","AvgSp"),  (int) (5), (int) (0*fixX), (int) (0*fixY));
+__main_tabs.AddControl((Control) CEnhancedObject.GetControlStringOrRef("main","AvgSp"),  (int) (var__main_asptab), (int) (0*fixX), (int) (0*fixY));
 __main_tabs.SelectedIndex = 0;
 __main_runners.SelectedIndex = 1;
 __main_oddsfor.Minimum = 1;
