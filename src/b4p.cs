@@ -1998,7 +1998,7 @@ return "";
 }
 else {
 __main_value.Text = System.Convert.ToString(__main_bets.GetCell(var__main_colname, Convert.ToInt32(var__main_row == "" ? 0 : double.Parse(var__main_row,cul)), true),cul);
-__main_value.SelectionLength = (int)(double)(__main_value.Text.Length);
+__main_value.SelectionLength = (int) (__main_value.Text.Length);
 // The timer sends focus back to the value box after the grid has taken it. Calling Focus directly
 // from inside the selection event would be undone when the grid finishes its click.
 __main_valuetimer.Enabled = Convert.ToBoolean("true".ToLower(cul));
@@ -2028,7 +2028,6 @@ private string __main_enter_click() {
 string __main_v = "";
 double __main_n=0, __main_betsrows=0, __main_balance=0;
 string __main_format="";
-string var__main_string;
 try{
 __main_balance = 0;
 // Column names come from the grid's table style, so the header strings set in _globals have to
@@ -2050,10 +2049,9 @@ __main_bets.AddRow(new object[]{});
 }
 }
 else if ((Other.IsNumber(__main_value.Text)).ToLower(cul).Equals("true")) {
-var__main_string = (__main_value.Text);
 // An entry equal to zero clears the cell rather than storing 0.00. Other numbers are stored with
 // two decimals under the invariant-style en-US culture.
-if ((!LCompareEqual(Convert.ToDouble(var__main_string,cul).ToString(cul), "0"))) {
+if ((!LCompareEqual(Convert.ToDouble(__main_value.Text,cul).ToString(cul), "0"))) {
 __main_format = System.Convert.ToString("N2".ToLower(cul), cul);
 __main_bets.SetCell(__main_v, (int) (__main_n), System.Convert.ToString(((__main_format[0]=='d')? ((int) (System.Convert.ToDouble(__main_value.Text, cul))).ToString(__main_format, (cul)) : (System.Convert.ToDouble(__main_value.Text, cul)).ToString(__main_format, (cul))), cul));
 }
@@ -2222,28 +2220,22 @@ return "";
 // Converted: _Click 08/04/2017 12:23:05
 private string __main_calctime_click() {
 string __main_format = "";
-string var__main_String;
-string var__main_String0;
-string var__main_String1;
 try{
 if ((Other.IsNumber(__main_racedistance.Text)).ToLower(cul).Equals("true").ToString(cul).ToLower(cul).ToLower(cul).Equals("false")) {
-var__main_String = (__main_racedistance.Text);
 __main_racedistance.SelectionStart = 0;
-__main_racedistance.SelectionLength = (int) (var__main_String.Length);
+__main_racedistance.SelectionLength = (int) (__main_racedistance.Text.Length);
 __main_racedistance.Focus();
 return "";
 }
 if ((Other.IsNumber(__main_otherdistance.Text)).ToLower(cul).Equals("true").ToString(cul).ToLower(cul).ToLower(cul).Equals("false")) {
-var__main_String0 = (__main_otherdistance.Text);
 __main_otherdistance.SelectionStart = 0;
-__main_otherdistance.SelectionLength = (int) (var__main_String0.Length);
+__main_otherdistance.SelectionLength = (int) (__main_otherdistance.Text.Length);
 __main_otherdistance.Focus();
 return "";
 }
 if ((Other.IsNumber(__main_othertime.Text)).ToLower(cul).Equals("true").ToString(cul).ToLower(cul).ToLower(cul).Equals("false")) {
-var__main_String1 = (__main_othertime.Text);
 __main_othertime.SelectionStart = 0;
-__main_othertime.SelectionLength = (int) (var__main_String1.Length);
+__main_othertime.SelectionLength = (int) (__main_othertime.Text.Length);
 __main_othertime.Focus();
 return "";
 }
