@@ -1671,10 +1671,10 @@ return "";
 
 // Converted: _Private Function AddBlankRows 08/04/2017 11:42:13
 private string __main_addblankrows() {
-double __main_AddBlankRows = 0;
+double __main_n = 0;
 try{
 // Fills the table with exactly 8 empty rows.
-for (__main_AddBlankRows=1;__main_AddBlankRows <= (8);__main_AddBlankRows = __main_AddBlankRows+1) {
+for (__main_n=1;__main_n <= (8);__main_n = __main_n+1) {
 __main_bets.AddRow(new object[]{});
 }
 return "";
